@@ -46,10 +46,10 @@ public class GameOver : MonoBehaviour {
             
                 // Unlocks only when the finished level is the newest unlocked one and that one is
                 // 10 or less, so replaying an older level unlocks nothing. Example: LevelID 3,
-                // UnlockedLevel 3 gives UnlockedLevel 4.
-                if (PlayerPrefs.GetInt("LevelID") == PlayerPrefs.GetInt("UnlockedLevel") && 10 >= PlayerPrefs.GetInt("UnlockedLevel"))
+                // UnlockedLevel 3 gives UnlockedLevel 4. Level 1 is unlocked from the start.
+                if (PlayerPrefs.GetInt("LevelID") == PlayerPrefs.GetInt("UnlockedLevel", 1) && 10 >= PlayerPrefs.GetInt("UnlockedLevel", 1))
                 {
-                    PlayerPrefs.SetInt("UnlockedLevel", PlayerPrefs.GetInt("UnlockedLevel") + 1);
+                    PlayerPrefs.SetInt("UnlockedLevel", PlayerPrefs.GetInt("UnlockedLevel", 1) + 1);
                 }
 
             levelCompleteDialogue.SetActive(true);

@@ -130,7 +130,7 @@ public class UIManager : MonoBehaviour {
 	public void carselect()
 	{
 		
-		Application.LoadLevel ("CarSelection");
+		Application.LoadLevel ("vehicleSelection");
 	}
 
 }

@@ -127,7 +127,7 @@ public static class Scenes
         GameObject player = Make("Player", thirdPerson.transform, false);
         player.tag = "Player";
         player.AddComponent<Rigidbody>();
-        player.AddComponent<playergameover>();
+        Make("Feet", player.transform).AddComponent<playergameover>();
         Make("PlayerCamera", thirdPerson.transform, false);
 
         Children(Make("Helicopter"), "Helicopter", 5, false);
@@ -175,7 +175,9 @@ public static class Scenes
         {
             spawnPoints[i].transform.eulerAngles = new Vector3(0, 10 * i, 0);
         }
-        GameObject[] planes = Children(Make("Planes"), "Plane", 2, true);
+        GameObject planeRoot = Make("Planes");
+        planeRoot.transform.position = new Vector3(-100, 0, 0);
+        GameObject[] planes = Children(planeRoot, "Plane", 2, true);
 
         GameObject manager = Make("_Manager");
         GamePlay gamePlay = manager.AddComponent<GamePlay>();

@@ -88,23 +88,26 @@ public class LevelTests : GameTest
         Assert.Equal("GameOver", Application.loadedLevelName);
     }
 
+    static void FinishLevelOne()
+    {
+        Child("Levels", 0, 0).SetActive(false);
+        Host.Frame();
+        Child("Levels", 0, 1).SetActive(false);
+    }
+
     [Fact]
     public void FinishedLevelOpensGameOverOnlyInFreeModeTwoAndOnGameTime()
     {
         GamePlay gamePlay = Play(1);
         gamePlay.OnObjectiveOK();
-        Child("Levels", 0, 0).SetActive(false);
-        Host.Frame();
-        Child("Levels", 0, 1).SetActive(false);
+        FinishLevelOne();
         Frames(100, 0.1f);
         Assert.Equal("LevelComplete", PlayerPrefs.GetString("GameOver"));
         Assert.Equal("GamePlay", Application.loadedLevelName);
 
         PlayerPrefs.SetInt("FreeMode", 2);
         gamePlay = Play(1);
-        Child("Levels", 0, 0).SetActive(false);
-        Host.Frame();
-        Child("Levels", 0, 1).SetActive(false);
+        FinishLevelOne();
         Frames(100, 0.1f);
         Assert.Equal("GamePlay", Application.loadedLevelName);
         gamePlay.OnObjectiveOK();

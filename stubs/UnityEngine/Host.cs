@@ -2,7 +2,6 @@
 // that hosts the scripts does, that is the build's scenes with a builder each, one call that runs
 // a frame, and a key press or touch for a frame.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Reflection;
 

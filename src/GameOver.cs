@@ -32,6 +32,7 @@ public class GameOver : MonoBehaviour {
         // appears.
         if (PlayerPrefs.GetString("GameOver").Contains("TrafficSignalViolation"))
         {
+            levelFailDialogue.SetActive(true);
         }
         else if (PlayerPrefs.GetString("GameOver").Contains("Time'sUp"))
         {

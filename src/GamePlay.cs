@@ -106,7 +106,11 @@ public class GamePlay : MonoBehaviour
 
         // Runs each frame. Once the index reaches the child count, every task is done and the
         // level is marked complete. Example: a level with 3 tasks completes when currentTaskIndex
-        // becomes 3.
+        // becomes 3. Free mode (FreeMode 1) sets up no level, so there are no tasks to follow.
+        if (currentLevel == null)
+        {
+            return;
+        }
         if (currentTaskIndex < currentLevel.transform.childCount)
         {
             EnableNextTask();

@@ -31,11 +31,6 @@ public class OnDragSwipe : MonoBehaviour {
                         // Example: at a speed of 0.6, a 50-pixel drag to the right adds 30
                         // degrees.
                         rotationX +=touch.deltaPosition.x*  XrotationSpeed;
-                    
-                        if (touch.phase == TouchPhase.Ended){
-
-                            StartCoroutine(CamMove(cam));
-                        }
 
                     }
 
@@ -48,6 +43,12 @@ public class OnDragSwipe : MonoBehaviour {
                     cam.transform.localEulerAngles = new Vector3(-rotationY, rotationX, 0);
 
                     
+                break;
+                case TouchPhase.Ended:
+                    if (touch.position.y > Screen.height / 3){
+
+                        StartCoroutine(CamMove(cam));
+                    }
                 break;
             }
         }

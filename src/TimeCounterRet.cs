@@ -84,7 +84,7 @@ public class TimeCounterRet : MonoBehaviour {
 		{
 		case 1:
 			timeText.text = "60:30";
-			break;
+			return;
 		}
 		timeText.text = "9:59";
 	}

@@ -37,13 +37,18 @@ public class CameraTests : GameTest
     }
 
     [Fact]
-    public void DragAboveTheLowerThirdTurnsTheCamera()
+    public void DragAboveTheLowerThirdTurnsTheCameraAndLiftingTheFingerTurnsItBack()
     {
-        Play(1);
+        Play(1).OnObjectiveOK();
         Transform cam = GameObject.Find("CameraSwitch").GetComponent<OnDragSwipe>().cam.transform;
         Host.Press(new Touch { phase = TouchPhase.Moved, position = new Vector2(500, 800), deltaPosition = new Vector2(50, 0) });
         Host.Frame();
         Assert.Equal(30f, cam.localEulerAngles.y, 3);
+        Host.Press(new Touch { phase = TouchPhase.Ended, position = new Vector2(500, 800) });
+        Frames(30);
+        Assert.Equal(30f, cam.localEulerAngles.y, 3);
+        Frames(40);
+        Assert.Equal(0f, cam.localEulerAngles.y, 3);
     }
 
     [Fact]

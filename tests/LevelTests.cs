@@ -54,6 +54,18 @@ public class LevelTests : GameTest
     }
 
     [Fact]
+    public void FreeModeOneShowsOnlyTheVehicleAndRunsWithoutALevel()
+    {
+        PlayerPrefs.SetInt("FreeMode", 1);
+        GamePlay gamePlay = Play(1, 2);
+        gamePlay.OnObjectiveOK();
+        Frames(60);
+        Assert.True(gamePlay.vehicles[1].gameObject.activeSelf);
+        Assert.False(Child("Levels", 0).activeSelf);
+        Assert.Equal("", PlayerPrefs.GetString("GameOver"));
+    }
+
+    [Fact]
     public void HintOkHidesTheHintAndUnfreezesTheLevel()
     {
         GamePlay gamePlay = Play(1);

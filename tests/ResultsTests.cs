@@ -54,7 +54,7 @@ public class ResultsTests : GameTest
     [InlineData("Time'sUp", false, false, true)]
     [InlineData("LevelComplete", true, false, false)]
     [InlineData("Crashed", false, true, false)]
-    [InlineData("TrafficSignalViolation", false, false, false)]
+    [InlineData("TrafficSignalViolation", false, true, false)]
     public void EachResultShowsItsDialog(string result, bool complete, bool crashed, bool timesUp)
     {
         GameOver results = Results(result, 1, 5);

@@ -153,7 +153,7 @@ public class GamePlay : MonoBehaviour
         if (PlayerPrefs.GetInt("FreeModeCarID") == 1)
         {
             GameObject.Find("SelectionVehicle").transform.GetChild(0).GetChild(0).gameObject.GetComponent<AudioSource>().enabled = true;
-            trucks[0].gameObject.SetActive(true);
+            trucks[0].SetActive(true);
             GameObject.Find("GameCamera").transform.GetChild(0).gameObject.SetActive(false);
 
             //Follow Camera
@@ -165,7 +165,7 @@ public class GamePlay : MonoBehaviour
         if (PlayerPrefs.GetInt("FreeModeCarID") == 2)
         {
             GameObject.Find("SelectionVehicle").transform.GetChild(0).GetChild(1).gameObject.GetComponent<AudioSource>().enabled = true;
-            trucks[1].gameObject.SetActive(true);
+            trucks[1].SetActive(true);
             GameObject.Find("GameCamera").transform.GetChild(0).gameObject.SetActive(false);
 
             //Follow Camera
@@ -184,15 +184,15 @@ public class GamePlay : MonoBehaviour
     public void loadingjeep() {
         if (PlayerPrefs.GetInt("FreeModeCarID") == 1)
         {
-            GameObject.Find("DropPints").transform.GetChild(7).GetChild(0).transform.position = EmptyObjects[21].transform.position;
-            GameObject.Find("DropPints").transform.GetChild(7).GetChild(0).transform.eulerAngles = EmptyObjects[21].transform.eulerAngles;
+            GameObject.Find("DropPints").transform.GetChild(7).GetChild(0).position = EmptyObjects[21].transform.position;
+            GameObject.Find("DropPints").transform.GetChild(7).GetChild(0).eulerAngles = EmptyObjects[21].transform.eulerAngles;
 
         }
 
         if (PlayerPrefs.GetInt("FreeModeCarID") == 2)
         {
-            GameObject.Find("DropPints").transform.GetChild(7).GetChild(0).transform.position = EmptyObjects[21].transform.position;
-            GameObject.Find("DropPints").transform.GetChild(7).GetChild(0).transform.eulerAngles = EmptyObjects[21].transform.eulerAngles;
+            GameObject.Find("DropPints").transform.GetChild(7).GetChild(0).position = EmptyObjects[21].transform.position;
+            GameObject.Find("DropPints").transform.GetChild(7).GetChild(0).eulerAngles = EmptyObjects[21].transform.eulerAngles;
 
         }
     }

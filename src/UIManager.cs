@@ -113,12 +113,12 @@ public class UIManager : MonoBehaviour {
 		// GameObject.Find returns only active objects, so "OK" and "ObjectiveImage" must be active
 		// when this runs. The OK button's parent is the object hidden.
 		GameObject.Find("OK").transform.parent.gameObject.SetActive(false);
-		GameObject.Find("ObjectiveImage").transform.gameObject.SetActive(false);
+		GameObject.Find("ObjectiveImage").SetActive(false);
 	}
 
 	public void OnHintOK()
 	{
-		GameObject.Find("Hint").transform.gameObject.SetActive(false);
+		GameObject.Find("Hint").SetActive(false);
 	}
 	
 	public void gotoMainMenu()

@@ -2,9 +2,6 @@ using UnityEngine;
 
 public class playergameover : MonoBehaviour {
 
-	public playergameover () {
-	}
-	
 	private void OnTriggerEnter (Collider collider)
 	{
 		if(collider.transform.tag.Contains("hillwater"))

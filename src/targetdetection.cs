@@ -79,7 +79,7 @@ public class targetdetection : MonoBehaviour {
 
 			// This disables the whole camera object found through Camera.main, so Camera.main
 			// stops returning it while it is inactive.
-			Camera.main.GetComponent<EVP.VehicleCameraController> ().transform.gameObject.SetActive (false);
+			Camera.main.GetComponent<EVP.VehicleCameraController> ().gameObject.SetActive (false);
 
 			// Making this vehicle kinematic freezes it where it touched the checkpoint. It stays
 			// frozen because this file never clears the flag on itself.
@@ -172,7 +172,7 @@ public class targetdetection : MonoBehaviour {
 			// frame already follows vehicles[7].
 			GameObject gc = GameObject.Find ("GameCamera").transform.GetChild (0).gameObject;
 			gc.GetComponent<EVP.VehicleCameraController> ().target = gameplay.vehicles[7].transform;
-			gc.gameObject.SetActive (true);
+			gc.SetActive (true);
 
 		}
 
@@ -448,7 +448,7 @@ public class targetdetection : MonoBehaviour {
 
 			// The jeep is moved to EmptyObjects[12] before it is activated, so it appears already
 			// at its spawn.
-			GameObject.Find ("SelectionVehicle").transform.GetChild (0).GetChild (2).transform.position = gameplay.EmptyObjects [12].transform.position;
+			GameObject.Find ("SelectionVehicle").transform.GetChild (0).GetChild (2).position = gameplay.EmptyObjects [12].transform.position;
 
 			GameObject.Find ("SelectionVehicle").transform.GetChild (0).GetChild (2).gameObject.SetActive (true);
 
@@ -528,8 +528,8 @@ public class targetdetection : MonoBehaviour {
 
 			// Both position and rotation are copied from EmptyObjects[14] before loadingjeep runs,
 			// so that call sees the jeep already at its spot.
-			GameObject.Find ("SelectionVehicle").transform.GetChild (0).GetChild (2).transform.position = gameplay.EmptyObjects [14].transform.position;
-			GameObject.Find ("SelectionVehicle").transform.GetChild (0).GetChild (2).transform.eulerAngles = gameplay.EmptyObjects [14].transform.eulerAngles;
+			GameObject.Find ("SelectionVehicle").transform.GetChild (0).GetChild (2).position = gameplay.EmptyObjects [14].transform.position;
+			GameObject.Find ("SelectionVehicle").transform.GetChild (0).GetChild (2).eulerAngles = gameplay.EmptyObjects [14].transform.eulerAngles;
 			gameplay.loadingjeep();
 			GameObject.Find ("DropPints").transform.GetChild (7).GetChild(0).gameObject.GetComponent<Rigidbody>().isKinematic = false;
 
@@ -693,7 +693,7 @@ public class targetdetection : MonoBehaviour {
 			GameObject gc = GameObject.Find ("GameCamera").transform.GetChild (0).gameObject;
 
 			gc.GetComponent<EVP.VehicleCameraController> ().target = gameplay.vehicles[15].transform;
-			gc.gameObject.SetActive (true);
+			gc.SetActive (true);
 			gameplay.vehicles[15].transform.position=gameplay.EmptyObjects [16].transform.position;
 			gameplay.vehicles[15].transform.eulerAngles=gameplay.EmptyObjects [16].transform.eulerAngles;
 
@@ -950,7 +950,7 @@ public class targetdetection : MonoBehaviour {
 		// stale target.
 		GameObject gc = GameObject.Find ("GameCamera").transform.GetChild (0).gameObject;
 		gc.GetComponent<EVP.VehicleCameraController> ().target =gameplay.vehicles[8].transform;
-		gc.gameObject.SetActive (true);
+		gc.SetActive (true);
 		Lfivesitter.SetActive (false);
 	}
 
@@ -977,7 +977,7 @@ public class targetdetection : MonoBehaviour {
 
 		GameObject gc = GameObject.Find ("GameCamera").transform.GetChild (0).gameObject;
 		gc.GetComponent<EVP.VehicleCameraController> ().target = gameplay.vehicles[9].transform;
-		gc.gameObject.SetActive (true);
+		gc.SetActive (true);
 
 		LsevenSitter.SetActive (false);
 
@@ -1008,7 +1008,7 @@ public class targetdetection : MonoBehaviour {
 
 		GameObject gc = GameObject.Find ("GameCamera").transform.GetChild (0).gameObject;
 		gc.GetComponent<EVP.VehicleCameraController> ().target = gameplay.vehicles[10].transform;
-		gc.gameObject.SetActive (true);
+		gc.SetActive (true);
 
 		LtenSitter.SetActive (false);
 
@@ -1035,7 +1035,7 @@ public class targetdetection : MonoBehaviour {
 
 		GameObject gc = GameObject.Find ("GameCamera").transform.GetChild (0).gameObject;
 		gc.GetComponent<EVP.VehicleCameraController> ().target = gameplay.vehicles[12].transform ;
-		gc.gameObject.SetActive (true);
+		gc.SetActive (true);
 
 		LfourSitter.SetActive (false);
 

@@ -509,11 +509,11 @@ public class GamePlay : MonoBehaviour
     {
 
         // WaitForSeconds uses scaled time, so the 5-second delay stalls while timeScale is 0.
-        StartCoroutine(waitAndSetActiveFalse(5));
+        StartCoroutine(waitAndLoadGameOver(5));
 
     }
 
-    IEnumerator waitAndSetActiveFalse(float waitTime) {
+    IEnumerator waitAndLoadGameOver(float waitTime) {
         yield return new WaitForSeconds(waitTime);
         Debug.Log(PlayerPrefs.GetInt("FreeMode"));
         // Only FreeMode 2 moves on to the GameOver scene; FreeMode 1 stays in this scene.

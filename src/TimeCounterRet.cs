@@ -32,9 +32,9 @@ public class TimeCounterRet : MonoBehaviour {
 		string textTimer = null;
 		// The text must hold a colon in M:SS form, or index 1 below throws.
 		string[] textArrayTimer = null;
-		char[] delemiterTimer = { ':' };
+		char[] delimiterTimer = { ':' };
 		textTimer = timeText.text;	
-		textArrayTimer = textTimer.Split(delemiterTimer);
+		textArrayTimer = textTimer.Split(delimiterTimer);
 		minutesString = textArrayTimer [0];
 		secondsString = textArrayTimer [1];
 	}

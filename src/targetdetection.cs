@@ -1045,10 +1045,10 @@ public class targetdetection : MonoBehaviour {
 	/// Only the "...Tone" prompts are hidden on exit. Every other checkpoint's effects stay after
 	/// the vehicle leaves the trigger.
 	/// </summary>
-	void OnTriggerExit (Collider collidere)
+	void OnTriggerExit (Collider collider)
 	{
 
-		if (collidere.transform.tag.Contains ("LoneTone")) {
+		if (collider.transform.tag.Contains ("LoneTone")) {
 
 
 			Lonesitter.SetActive (false);
@@ -1057,25 +1057,25 @@ public class targetdetection : MonoBehaviour {
 
 
 
-		if (collidere.transform.tag.Contains ("LtwoTone")) {
+		if (collider.transform.tag.Contains ("LtwoTone")) {
 
 			Ltwositter.SetActive (false);
 
 		}
-		if (collidere.transform.tag.Contains ("LthreeTone")) {
+		if (collider.transform.tag.Contains ("LthreeTone")) {
 
 			LthreeSitterOne.SetActive (false);
 
 		}
 
-		if (collidere.transform.tag.Contains ("LfiveTone")) {
+		if (collider.transform.tag.Contains ("LfiveTone")) {
 
 			Lfivesitter.SetActive (false);
 
 		}
 
 
-		if (collidere.transform.tag.Contains ("lsevenTone")) {
+		if (collider.transform.tag.Contains ("lsevenTone")) {
 
 			LsevenSitter.SetActive (false);
 
@@ -1084,14 +1084,14 @@ public class targetdetection : MonoBehaviour {
 
 
 
-		if (collidere.transform.tag.Contains ("ltenTone")) {
+		if (collider.transform.tag.Contains ("ltenTone")) {
 
 			LtenSitter.SetActive (false);
 
 		}
 
 
-		if (collidere.transform.tag.Contains ("lfourTone")) {
+		if (collider.transform.tag.Contains ("lfourTone")) {
 
 			LfourSitter.SetActive (false);
 

@@ -480,7 +480,6 @@ public class targetdetection : MonoBehaviour {
 			Debug.Log ("Inot here ");
 			this.gameObject.GetComponent<Rigidbody>().isKinematic = true;
 			objectiveDialog.SetActive (true);
-			objectiveDialog.SetActive (true);
 			objectiveDialog.transform.GetChild (0).GetChild (0).GetComponent<Text> ().text = "Drive The Truck  To Pump";
 			Time.timeScale = 0;
 
@@ -906,8 +905,6 @@ public class targetdetection : MonoBehaviour {
 		GameObject.Find ("Levels").transform.GetChild (2).GetChild (1).gameObject.SetActive (true);
 
 		GameObject.Find ("Canvas").transform.GetChild (2).gameObject.SetActive (false);
-		// This repeats line 812's activation and has no further effect.
-		GameObject.Find ("Levels").transform.GetChild (2).GetChild (1).gameObject.SetActive (true);
 
 
 		GameObject.Find ("GameCamera").transform.GetChild (0).gameObject.SetActive (true);
